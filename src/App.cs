@@ -1,0 +1,20 @@
+/*
+ * Program-wide state: the open forms that follow the chosen language, and the debug log that the
+ * forms write their errors to.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        public static List<Form> TranslateForms { get; } = new List<Form>();
+
+        public static void Debug(string message, string level)
+        {
+            Console.WriteLine(level + " " + message);
+        }
+    }
+}

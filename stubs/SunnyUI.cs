@@ -1,0 +1,16 @@
+/*
+ * Stand-in for the SunnyUI control library, which no registry here serves: each control is the
+ * plain Windows Forms control that it styles, and everything the form calls is inherited.
+ */
+using System.Windows.Forms;
+
+namespace Sunny.UI
+{
+    public class UIEditForm : Form { }
+    public class UITabControl : TabControl { }
+    public class UITextBox : TextBox { }
+    public class UILabel : Label { }
+    public class UISymbolButton : Button { }
+    public class UICheckBox : CheckBox { }
+    public class UIComboBox : ComboBox { }
+}
