@@ -59,6 +59,7 @@ public class SettingsFormTests
         Assert.Equal("10\uE9FD12", box.Text);
         Assert.Contains("10", info.Text);
         Assert.Contains("12", info.Text);
+        Assert.Equal(-1, info.Text.IndexOf("\uE9FD", StringComparison.Ordinal));
         box.Text = "";
         Assert.Equal("喒喜" + CT.Current.PhoneInitial, info.Text);
         form.Close();
