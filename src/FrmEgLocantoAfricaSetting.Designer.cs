@@ -58,7 +58,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             ClientSize = new Size(560, 400);
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmEgLocantoAfricaSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
