@@ -1,32 +1,19 @@
 using Newtonsoft.Json;
-using System.Diagnostics;
 namespace Obsalin
 {
 	public class AppSettings
 	{
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string phoneFormat;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string filterPhoneInitial;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string username;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string password;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private bool isSaveOnlyHasPhone;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int intervalListMin;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int intervalListMax;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int intervalNextPageMin;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int intervalNextPageMax;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int intervalDetailMin;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int intervalDetailMax;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string filterUrls;
 		public string PhoneFormat
 		{
